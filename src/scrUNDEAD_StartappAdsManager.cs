@@ -1,0 +1,25 @@
+using UnityEngine;
+using StartApp;
+
+/// <summary>
+/// Initializes the StartApp SDK once this object starts; showing ads before that depends on the
+/// SDK.
+/// </summary>
+public class scrUNDEAD_StartappAdsManager : MonoBehaviour {
+	void Start () {
+        StartAppWrapper.init();
+    }
+
+
+    public void Show_StartappAdd_OfferWall () {
+
+        // Loads and shows straight after; the ad shown is whatever the SDK has ready at that
+        // moment.
+        StartAppWrapper.loadAd( StartAppWrapper.AdMode.OFFERWALL );
+
+        StartAppWrapper.showAd();
+
+    } // Show_StartappAdd
+
+
+} // StartappAdsManager
