@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using SuperStants;
 
 /// <summary>
 /// Scene entry point: the calls run in this order on Start, and each relies on the scene's
