@@ -72,7 +72,8 @@ namespace StandIn
             return true;
         }
 
-        /// <summary>The names of the objects a tap reaches now and that answer it.</summary>
+        /// <summary>The names of the objects a tap reaches now and that answer it: an interactable
+        /// button, or pointer handlers on an object with no button.</summary>
         public static List<string> Tappable()
         {
             List<string> names = new List<string>();
@@ -81,8 +82,9 @@ namespace StandIn
                 if (!IsReachable(go)) continue;
                 Button button = go.GetComponent<Button>();
                 bool answers = button != null && button.isActiveAndEnabled && button.IsInteractable();
-                foreach (Component c in go.components)
-                    answers |= (c is IPointerDownHandler || c is IPointerClickHandler) && Listens(c);
+                if (button == null)
+                    foreach (Component c in go.components)
+                        answers |= (c is IPointerDownHandler || c is IPointerClickHandler) && Listens(c);
                 if (answers && !names.Contains(go.name)) names.Add(go.name);
             }
             return names;
