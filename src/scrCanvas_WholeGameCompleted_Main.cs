@@ -14,6 +14,7 @@ public class scrCanvas_WholeGameCompleted_Main : MonoBehaviour {
 	
 		goToStartSceneButton_GO.SetActive(false);
 		canvasLoadingScene_GO.SetActive(false);
+		Invoke("ShowGoToStartSceneButton", 3.0f);
 	}
 
 	void ShowGoToStartSceneButton()

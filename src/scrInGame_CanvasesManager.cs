@@ -179,7 +179,7 @@ public class scrInGame_CanvasesManager : MonoBehaviour
         isBuyGemsCanvasActive = false;
         isStageCompletedCanvasActive = false;
         isRateGameCanvasActive = true;
-        isLoadingSceneCanvasActive = true;
+        isLoadingSceneCanvasActive = false;
     }
 
     /// <summary>

@@ -1,13 +1,20 @@
 using System;
 using System.IO;
+using System.Linq;
+using Example;
 using StandIn;
 using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 // The stand-in engine is one static world: tests run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>Each test starts on a cleared engine with its own empty save folder.</summary>
+/// <summary>
+/// Each test starts on a cleared engine with its own empty save folder, and plays the game through
+/// the example's scenes as a player does.
+/// </summary>
 public abstract class FreshWorld : IDisposable
 {
     protected readonly string saveFolder = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
@@ -16,6 +23,7 @@ public abstract class FreshWorld : IDisposable
     {
         Engine.Clear();
         Application.persistentDataPath = saveFolder;
+        Scenes.Register();
     }
 
     public void Dispose()
@@ -23,4 +31,48 @@ public abstract class FreshWorld : IDisposable
         Engine.Clear();
         Directory.Delete(saveFolder, true);
     }
+
+    /// <summary>Launches the game (again, after clearing the engine, as a restart does).</summary>
+    protected void Launch()
+    {
+        Engine.Clear();
+        Application.persistentDataPath = saveFolder;
+        Engine.LoadScene("Start_scene");
+        Engine.Run(1f);
+    }
+
+    protected static void Tap(string name)
+    {
+        Assert.True(Engine.Tap(name), "a tap does not reach " + name);
+        Engine.Run(1f);
+    }
+
+    protected static void Back()
+    {
+        Engine.PressBack();
+        Engine.Run(1f);
+    }
+
+    protected static void Wait(float seconds) { Engine.Run(seconds); }
+
+    /// <summary>Taps an exposed letter for each character, in order.</summary>
+    protected static void Spell(string letters)
+    {
+        foreach (char letter in letters) Tap(Engine.Tappable().First(n => n.StartsWith("Letter") && n.EndsWith("_" + letter)));
+    }
+
+    /// <summary>Opens a stage from the start scene, as a player does, and waits out its intro.</summary>
+    protected static void PlayStage(int stage)
+    {
+        Tap("StartButton");
+        Tap("LevelButton0" + ((stage - 1) / 40 + 1));
+        Tap("Stage" + stage.ToString("000"));
+        Wait(3f);
+    }
+
+    protected static string Scene { get { return SceneManager.GetActiveScene().name; } }
+    protected static string Text(string name) { return Engine.Find(name).GetComponent<Text>().text; }
+    protected static bool Shown(string name) { return Engine.Find(name) is GameObject go && go.activeInHierarchy; }
+    protected static bool Logged(string line) { return Engine.log.Contains(line); }
+    protected static int Gems { get { return scrUNDEAD_SAVED_GemsManager.instance.Get_CurrentAmmountOfGems(); } }
 }
