@@ -1,26 +1,42 @@
-using StandIn;
-using UnityEngine;
+using System;
 using Xunit;
 
 public class EverywhereTests : FreshWorld
 {
-    static void MakeGemsBank()
-    {
-        new GameObject("Settings").AddComponent<scrUNDEAD_DeveloperGameSettings>();
-        new GameObject("Gems").AddComponent<scrUNDEAD_SAVED_GemsManager>();
-    }
-
     [Fact]
-    public void Job30_GemsSurviveARestart()
+    public void Job30_ProgressSurvivesARestart()
     {
-        MakeGemsBank();
-        Assert.Equal(100, scrUNDEAD_SAVED_GemsManager.instance.Get_CurrentAmmountOfGems());
+        Launch();
+        DateTime giftTime = new DateTime(2026, 1, 2, 3, 4, 5);
         scrUNDEAD_SAVED_GemsManager.instance.SetSave_AddGems(10);
+        scrUNDEAD_SAVED_GemsManager.instance.SetSave_DateTimeOfLastGemsGift(giftTime);
+        scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(5, TypeOfStageBonus.IS_WORD_02_REVEALED, true, -1);
+        scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(5, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_01, false, 2);
+        scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(5, TypeOfStageBonus.ARE_EXTRA_LETTERS_VANISHED_FOR_WORD_03, true, -1);
+        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(7);
+        scrPREF_CurrentStage.instance.SetPREF_INDEX_CURRENT_STAGE(5);
+        scrPREF_AudioSettings.instance.SetPREF_IS_AUDIO_ON(false);
+        scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanRatedGame(true);
+        scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanLikedOnFacebook(true);
+        scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanWatchedAtLeastOneRewardedAd(true);
+        scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_HumanHasDisabledAds(true);
 
-        Engine.Clear();
-        Application.persistentDataPath = saveFolder;
-        MakeGemsBank();
-
-        Assert.Equal(110, scrUNDEAD_SAVED_GemsManager.instance.Get_CurrentAmmountOfGems());
+        Launch();
+        Assert.Equal(110, Gems);
+        Assert.Equal("110", Text("GemsInBank"));
+        Assert.Equal(giftTime, scrUNDEAD_SAVED_GemsManager.instance.Get_DateTimeOfLastGemsGift());
+        Assert.True(scrUNDEAD_SAVED_StageBonusesManager.instance.Get_IsSpecificWordRevealed(5, 2));
+        Assert.False(scrUNDEAD_SAVED_StageBonusesManager.instance.Get_IsSpecificWordRevealed(5, 1));
+        Assert.Equal(2, scrUNDEAD_SAVED_StageBonusesManager.instance.Get_AmmountOfLettersRevealedInSpecificWord(5, 1));
+        Assert.True(scrUNDEAD_SAVED_StageBonusesManager.instance.Get_AreExtraLettersVanishedForSpecificWord(5, 3));
+        Assert.Equal(7, scrUNDEAD_SAVED_StageProgressionManager.instance.Get_AmountOfStagesCompleted_FromPLayerPrefs());
+        Assert.Equal(5, scrPREF_CurrentStage.instance.Get_IndexOfCurrentStage());
+        Assert.False(scrPREF_AudioSettings.instance.Get_IsAudioOn());
+        Assert.True(Shown("AudioOffImage"));
+        Assert.Equal(2, scrUNDEAD_SAVED_UtilityStatistics.instance.Get_AmmountOfTimesPlayedGame());
+        Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanRatedGame());
+        Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanLikedOnFacebook());
+        Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanWatchedAtLeastOneRewardedAd());
+        Assert.True(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
     }
 }

@@ -61,6 +61,22 @@ public abstract class FreshWorld : IDisposable
         foreach (char letter in letters) Tap(Engine.Tappable().First(n => n.StartsWith("Letter") && n.EndsWith("_" + letter)));
     }
 
+    /// <summary>Spells what is still missing of the active word.</summary>
+    protected static void SpellActiveWord()
+    {
+        class_StageCharacteristics stage = scrCharacteristicsOfCurrentStage.instance.characteristicsForCurrentStage;
+        string word = new[] { stage.word01, stage.word02, stage.word03 }[scrActiveWordManager.instance.Get_IndexOfActiveWord() - 1];
+        Spell(word.Substring(scrConstructedWord_LettersManager.instance.Get_LengthOfConstructedWord()));
+        Wait(2f);
+    }
+
+    /// <summary>Spells the stage's words until the stage-completed canvas offers its buttons.</summary>
+    protected static void CompleteStage()
+    {
+        while (scrInGame_CanvasesManager.instance.isOnlyMainCanvasActive) SpellActiveWord();
+        Wait(3f);
+    }
+
     /// <summary>Opens a stage from the start scene, as a player does, and waits out its intro.</summary>
     protected static void PlayStage(int stage)
     {
