@@ -23,7 +23,7 @@ namespace Example
         // bank never spells the word.
         static readonly int[] bankOrder = { 7, 2, 10, 0, 5, 11, 3, 8, 1, 6, 9, 4 };
 
-        public static class_StageCharacteristics Stage(int indexOfStage)
+        static class_StageCharacteristics Stage(int indexOfStage)
         {
             var row = stageTable[(indexOfStage - 1) % stageTable.Length];
             return new class_StageCharacteristics("Stage " + indexOfStage, indexOfStage, row.type, row.word01, row.word02, row.word03,

@@ -175,7 +175,6 @@ namespace UnityEngine
         public static bool operator !=(Color x, Color y) { return !(x == y); }
         public override bool Equals(object other) { return other is Color c && this == c; }
         public override int GetHashCode() { return (r, g, b, a).GetHashCode(); }
-        public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
     }
 
     public struct Vector2
@@ -184,7 +183,6 @@ namespace UnityEngine
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static Vector2 one { get { return new Vector2(1f, 1f); } }
         public static Vector2 operator *(float d, Vector2 v) { return new Vector2(d * v.x, d * v.y); }
-        public static Vector2 operator *(Vector2 v, float d) { return d * v; }
     }
 
     public struct Vector3
@@ -197,7 +195,6 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(float d, Vector3 v) { return new Vector3(d * v.x, d * v.y, d * v.z); }
         public static Vector3 operator *(Vector3 v, float d) { return d * v; }
-        public override string ToString() { return string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z); }
     }
 
     // Kept as its euler angles: nothing here composes rotations.
