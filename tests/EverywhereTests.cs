@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using StandIn;
 using Xunit;
 
 public class EverywhereTests : FreshWorld
@@ -13,7 +15,7 @@ public class EverywhereTests : FreshWorld
         scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(5, TypeOfStageBonus.IS_WORD_02_REVEALED, true, -1);
         scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(5, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_01, false, 2);
         scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(5, TypeOfStageBonus.ARE_EXTRA_LETTERS_VANISHED_FOR_WORD_03, true, -1);
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(7);
+        SetStagesCompleted(7);
         scrPREF_CurrentStage.instance.SetPREF_INDEX_CURRENT_STAGE(5);
         scrPREF_AudioSettings.instance.SetPREF_IS_AUDIO_ON(false);
         scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanRatedGame(true);
@@ -38,5 +40,31 @@ public class EverywhereTests : FreshWorld
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanLikedOnFacebook());
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanWatchedAtLeastOneRewardedAd());
         Assert.True(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
+    }
+
+    [Fact]
+    public void SaveFileNamingAnotherTypeIsRefusedByItsBinder()
+    {
+        Launch();
+        string gems = Path.Combine(saveFolder, "gemsData.dat"), utility = Path.Combine(saveFolder, "utilityData.dat");
+        File.Move(gems, gems + ".old");
+        File.Move(utility, gems);
+        File.Move(gems + ".old", utility);
+
+        Launch();
+        Assert.Contains(Engine.log, line => line.StartsWith("SerializationException: Unexpected type in gems data: classUtilityData"));
+        Assert.Contains(Engine.log, line => line.StartsWith("SerializationException: Unexpected type in save file: classGemsData"));
+    }
+
+    [Fact]
+    public void PlayCountRisesOncePerLaunch()
+    {
+        Launch();
+        Assert.Equal(1, scrUNDEAD_SAVED_UtilityStatistics.instance.Get_AmmountOfTimesPlayedGame());
+        Tap("StartButton");
+        Tap("BackToStartSCeneButton");
+        Assert.Equal(1, scrUNDEAD_SAVED_UtilityStatistics.instance.Get_AmmountOfTimesPlayedGame());
+        Launch();
+        Assert.Equal(2, scrUNDEAD_SAVED_UtilityStatistics.instance.Get_AmmountOfTimesPlayedGame());
     }
 }

@@ -86,6 +86,7 @@ public abstract class FreshWorld : IDisposable
         Wait(3f);
     }
 
+    protected static void SetStagesCompleted(int count) { scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(count); }
     protected static string Scene { get { return SceneManager.GetActiveScene().name; } }
     protected static string Text(string name) { return Engine.Find(name).GetComponent<Text>().text; }
     protected static bool Shown(string name) { return Engine.Find(name) is GameObject go && go.activeInHierarchy; }

@@ -1,3 +1,4 @@
+using ChartboostSDK;
 using System.Linq;
 using StandIn;
 using UnityEngine;
@@ -11,7 +12,7 @@ public class InGameTests : FreshWorld
     static readonly Color green = new Color(009.0f / 255.0f, 199.0f / 255.0f, 065.0f / 255.0f);
 
     static Color PanelColor(int word, int panel) { return Engine.Find("Word" + word + "Panel" + panel + "Container").GetComponent<Image>().color; }
-    static string[] ExposedLetters() { return Engine.Tappable().Where(n => n.StartsWith("Letter")).Select(n => n.Substring(n.Length - 1)).ToArray(); }
+    static string ExposedLetters() { return string.Concat(Engine.Tappable().Where(n => n.StartsWith("Letter")).Select(n => n[n.Length - 1]).OrderBy(c => c)); }
     static scrUNDEAD_SAVED_StageBonusesManager Bonuses { get { return scrUNDEAD_SAVED_StageBonusesManager.instance; } }
 
     [Fact]
@@ -181,7 +182,7 @@ public class InGameTests : FreshWorld
         Assert.Equal("ΘΑΛΑΣΣΑ", string.Concat(Enumerable.Range(1, 7).Select(p => Text("Word2Letter" + p))));
         Assert.Equal("ΑΜΜΟΣ", string.Concat(Enumerable.Range(1, 5).Select(p => Text("Word3Letter" + p))));
         Assert.True(scrInGame_CanvasesManager.instance.isOnlyMainCanvasActive);
-        Assert.Empty(ExposedLetters());
+        Assert.Equal("", ExposedLetters());
     }
 
     [Fact]
@@ -224,7 +225,7 @@ public class InGameTests : FreshWorld
     public void Job27_BackKeyInGameClosesOverlaysAndIsIgnoredWhileStarting()
     {
         Launch();
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(20);
+        SetStagesCompleted(20);
         Random.InitState(14);                     // the rate prompt's draw falls under its chance
         Tap("StartButton");
         Tap("LevelButton01");
@@ -276,7 +277,7 @@ public class InGameTests : FreshWorld
     public void Job29_FinishingStage300LeadsToTheEndAndBackToStart()
     {
         Launch();
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(299);
+        SetStagesCompleted(299);
         PlayStage(300);
         Spell("ΔΕΝΤΡΟ");
         Wait(2f);
@@ -290,5 +291,71 @@ public class InGameTests : FreshWorld
         Wait(3f);
         Tap("BackToStartSceneButton");
         Assert.Equal("Start_scene", Scene);
+    }
+
+    /// <summary>Completes the stage, after the given setup, and returns the ad lines it logged.</summary>
+    string[] AdsAfterCompleting(int stage, System.Action setup = null)
+    {
+        Launch();
+        setup?.Invoke();
+        SetStagesCompleted(stage - 1);
+        UnityEngine.Random.InitState(8);          // no rate prompt
+        PlayStage(stage);
+        Engine.log.Clear();
+        CompleteStage();
+        return Engine.log.Where(line => line.StartsWith("StartApp") || line.StartsWith("Chartboost")).ToArray();
+    }
+
+    [Fact]
+    public void AdScheduleStartsAtStage24WithTheOfferWallEvery8thAndAnInterstitialEvery4th()
+    {
+        string[] offerWall = { "StartApp ad shown: OFFERWALL" };
+        Assert.Empty(AdsAfterCompleting(20));
+        Assert.Equal(offerWall, AdsAfterCompleting(24));
+        Assert.Empty(AdsAfterCompleting(25));
+        Assert.Equal(new[] { "Chartboost interstitial shown: Default" }, AdsAfterCompleting(28));
+        Assert.Equal(offerWall, AdsAfterCompleting(32));
+        // with the cached interstitial used up
+        Assert.Equal(offerWall, AdsAfterCompleting(36, () => Chartboost.showInterstitial(CBLocation.Default)));
+        Assert.Empty(AdsAfterCompleting(40, () => scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_HumanHasDisabledAds(true)));
+    }
+
+    bool RatePromptShows(int stage, int seed, bool rated)
+    {
+        Launch();
+        SetStagesCompleted(stage - 1);
+        scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanRatedGame(rated);
+        UnityEngine.Random.InitState(seed);
+        PlayStage(stage);
+        return Shown("CanvasRateGame");
+    }
+
+    [Fact]
+    public void RatePromptNeedsNotRatedPastStage20AndALuckyDraw()
+    {
+        Assert.True(RatePromptShows(21, 14, false));    // seed 14 draws 0.04, under 0.15
+        Assert.False(RatePromptShows(20, 14, false));
+        Assert.False(RatePromptShows(21, 8, false));    // seed 8 draws 0.91
+        Assert.False(RatePromptShows(21, 14, true));
+    }
+
+    [Fact]
+    public void RevealedAndVanishedLettersStayOffTheExposedPanels()
+    {
+        Launch();
+        PlayStage(1);
+        Assert.Equal("ΕΚΜΝΟΠΡΣΤ", ExposedLetters());
+        Tap("HelpButton");
+        Tap("HumanBought_HideExtraLetters");
+        Assert.Equal("ΟΣ", ExposedLetters());
+        Tap("HelpButton");
+        Tap("HumanBought_RevealLetter");
+        Assert.Equal("Σ", ExposedLetters());
+
+        Launch();
+        PlayStage(1);
+        Assert.Equal("Σ", ExposedLetters());
+        Tap("Word2Button");
+        Assert.DoesNotContain('Θ', ExposedLetters());
     }
 }

@@ -13,7 +13,7 @@ public class StageChoosingTests : FreshWorld
     public void Job13_LevelButtonsShowProgressUpToTheCurrentRange()
     {
         Launch();
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(45);
+        SetStagesCompleted(45);
         Tap("StartButton");
         Assert.Equal(Color.green, Indicator(1));
         Assert.Equal(Color.green, Indicator(2));
@@ -28,7 +28,7 @@ public class StageChoosingTests : FreshWorld
     public void Job14_LevelButtonOpensItsStagePanelAndBack()
     {
         Launch();
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(3);
+        SetStagesCompleted(3);
         Tap("StartButton");
         Tap("LevelButton01");
         Assert.True(Shown("StageChoosingPanel01"));
@@ -67,5 +67,44 @@ public class StageChoosingTests : FreshWorld
         Tap("BackToStartSCeneButton");
         Assert.Equal("Start_scene", Scene);
         Assert.True(Shown("CanvasMain"));
+    }
+
+    [Fact]
+    public void LevelColourRangesChangeAtEachFortiethStage()
+    {
+        Launch();
+        foreach (var (completed, lastGreen) in new[] { (39, 1), (40, 2), (279, 7), (280, 8) })
+        {
+            SetStagesCompleted(completed);
+            Tap("StartButton");
+            Assert.Equal(Color.green, Indicator(lastGreen));
+            if (lastGreen < 8) Assert.Equal(Color.red, Indicator(lastGreen + 1));
+            if (lastGreen > 1) Assert.Equal(Color.green, Indicator(lastGreen - 1));
+            Tap("BackToStartSCeneButton");
+        }
+    }
+
+    [Fact]
+    public void StageButtonsAreCompletedNextOrLocked()
+    {
+        Launch();
+        Tap("StartButton");
+        Tap("LevelButton01");
+        Assert.True(Engine.Find("Stage001").GetComponent<Button>().interactable);
+        Assert.Equal(Color.yellow, Engine.Find("Stage001Text").GetComponent<Text>().color);
+        Assert.False(Engine.Find("Stage002").GetComponent<Button>().interactable);
+        Tap("BackToLevelChoosingPanel");
+        Tap("BackToStartSCeneButton");
+
+        SetStagesCompleted(40);
+        Tap("StartButton");
+        Tap("LevelButton01");
+        Assert.True(Shown("Stage040Image"));
+        Tap("BackToLevelChoosingPanel");
+        Tap("LevelButton02");
+        Assert.False(Shown("Stage041Image"));
+        Assert.Equal(Color.yellow, Engine.Find("Stage041Text").GetComponent<Text>().color);
+        Assert.Contains("Stage041", Engine.Tappable());
+        Assert.DoesNotContain("Stage042", Engine.Tappable());
     }
 }

@@ -100,7 +100,7 @@ public class StartSceneTests : FreshWorld
     public void Job05_DecliningTheInGameRatePromptReturnsToTheStage()
     {
         Launch();
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(20);
+        SetStagesCompleted(20);
         UnityEngine.Random.InitState(14);         // the rate prompt's draw falls under its chance
         PlayStage(21);
         Assert.True(Shown("CanvasRateGame"));
@@ -120,7 +120,7 @@ public class StartSceneTests : FreshWorld
         Tap("CloseMoreGames");
         Assert.False(Shown("CanvasMoreGames"));
 
-        scrUNDEAD_SAVED_StageProgressionManager.instance.SetSave_AmountOfStagesCompleted(49);
+        SetStagesCompleted(49);
         UnityEngine.Random.InitState(14);         // the draw falls under the 70 % chance
         Launch();
         Tap("HangingAd");
@@ -255,5 +255,19 @@ public class StartSceneTests : FreshWorld
         Wait(1f);
         Assert.Equal("StageChoosing_scene", Scene);
         Assert.True(Shown("LevelChoosingPanel"));
+    }
+
+    [Fact]
+    public void GiftIsDueOnlyPast1800Seconds()
+    {
+        Launch();
+        scrUNDEAD_SAVED_GemsManager.instance.SetSave_DateTimeOfLastGemsGift(DateTime.Now.AddSeconds(-1802));
+        Wait(1f);
+        Assert.DoesNotContain(Engine.VisibleTexts(), t => t.name == "GiftTimeRemaining");
+
+        scrUNDEAD_SAVED_GemsManager.instance.SetSave_DateTimeOfLastGemsGift(DateTime.Now.AddSeconds(-1799));
+        Wait(1f);
+        Assert.Contains(Engine.VisibleTexts(), t => t.name == "GiftTimeRemaining");
+        Assert.Matches("^00:0[01]$", Text("GiftTimeRemaining"));
     }
 }
