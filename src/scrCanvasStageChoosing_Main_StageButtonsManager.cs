@@ -58,6 +58,14 @@ public class scrCanvasStageChoosing_Main_StageButtonsManager : MonoBehaviour
     {
         int stagesCompleted = scrUNDEAD_SAVED_StageProgressionManager.instance.Get_AmountOfStagesCompleted_FromPLayerPrefs();
 
+        // A pulse left from an earlier call is stopped and its button put back to its normal
+        // scale, so the new pulse does not grow from an enlarged one.
+        foreach (Button stageButton in stageButtons)
+        {
+            LeanTween.cancel(stageButton.gameObject);
+            stageButton.transform.localScale = Vector3.one;
+        }
+
         // With nothing completed, the first stage is the next one. It gets no IsActive check,
         // unlike the rest.
         if (stagesCompleted == 0)

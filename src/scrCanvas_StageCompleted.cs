@@ -137,8 +137,11 @@ public class scrCanvas_StageCompleted : MonoBehaviour {
         // Unsubscribing matches the subscription in OnEnable, so repeated enabling never adds a
         // second handler.
         scrUNDEAD_SAVED_GemsManager.Action_OnAmmountOfGemsChanged -= Reaction_DoWhenAmmountOfGemsChanges;
-        // Cancelling stops any running tween on this object when the canvas is hidden.
+        // Cancelling stops any running tween on this object and on the earned-gems panel when the
+        // canvas is hidden; the panel is put back where it started.
         LeanTween.cancel(gameObject);
+        LeanTween.cancel(ammountOfEarnedGemsVFXPanel_GO);
+        ammountOfEarnedGemsVFXPanel_GO.transform.position = initialPositionOf_AmmountOfEarnedGemsVFXPanelGO;
 
     }
 

@@ -116,7 +116,7 @@ public class scrCanvas_StartMain_GemsGiftManager : MonoBehaviour
 			else
 			{
 				System.TimeSpan ts = System.TimeSpan.FromSeconds( (double)secondsUntilNextTakingOfGemsGift );
-				timeRemaining_text.text = string.Format("{0:D2}:{1:D2}", ts.Minutes, ts.Seconds);
+				timeRemaining_text.text = string.Format("{0:D2}:{1:D2}", (int)ts.TotalMinutes, ts.Seconds);
 			}
 
 			yield return new WaitForSeconds (0.1f);

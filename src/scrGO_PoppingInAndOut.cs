@@ -25,6 +25,12 @@ public class scrGO_PoppingInAndOut : MonoBehaviour {
 
     Transform transformToPopInAndOut;
 
+    private Vector3 initialScale;
+
+    private void Awake () {
+        initialScale = gameobjectToPopInAndOut.transform.localScale;
+    } // Awake
+
     private void OnEnable () {
         if ( shouldPopInOutOnEnable ) {
             StartPopingInOut();
@@ -49,9 +55,10 @@ public class scrGO_PoppingInAndOut : MonoBehaviour {
 
     public void StopPopingInOut () {
 
-        // Passing false cancels without calling completion callbacks; the scale stays wherever the
-        // tween stopped.
+        // Passing false cancels without calling completion callbacks; the scale is then put back
+        // to where the popping started.
         LeanTween.cancel( gameobjectToPopInAndOut , false );
+        gameobjectToPopInAndOut.transform.localScale = initialScale;
 
     } // StopPopingInOut
 

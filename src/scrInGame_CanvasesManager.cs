@@ -227,7 +227,7 @@ public class scrInGame_CanvasesManager : MonoBehaviour
         isBuyGemsCanvasActive = false;
         isStageCompletedCanvasActive = true;
         isRateGameCanvasActive = false;
-        isLoadingSceneCanvasActive = true;
+        isLoadingSceneCanvasActive = false;
     }
 
 

@@ -26,11 +26,9 @@ public class scrPREF_AudioSettings : MonoBehaviour {
 	void Awake()
 	{
 		
-		if(_instance == null)
+		if(_instance == null || _instance == this)
 		{
-			// FindObjectOfType may return another live instance rather than this one. The object
-			// kept alive below is always this one, however.
-			_instance = GameObject.FindObjectOfType<scrPREF_AudioSettings>();
+			_instance = this;
 			
 			// a value of 1 means YES the Audio is ON
 			// a value of -1 means NO the Audio is OFF

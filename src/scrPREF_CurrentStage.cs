@@ -30,9 +30,9 @@ public class scrPREF_CurrentStage : MonoBehaviour {
 		
 		// Preferences -->  will be applied to PLAYERPREFS
 		
-		if(_instance == null)
+		if(_instance == null || _instance == this)
 		{
-			_instance = GameObject.FindObjectOfType<scrPREF_CurrentStage>();
+			_instance = this;
 			
 			
 			// The first run seeds stage 1, so the index starts at 1, not 0.

@@ -25,6 +25,10 @@ public class scrStartScene_AndroidBackButtonManager : MonoBehaviour
 			{
 				scrStartScene_CanvasesManager.instance.ActivateMainCanvas_HideAllOtherCanavases();
 			}
+			else if ( scrStartScene_CanvasesManager.instance.dictionaryStartScene_CanvasesStatus[ enumStartSceneCanvasesStatus.MORE_GAMES_CANVAS_IS_ACTIVE ] || scrStartScene_CanvasesManager.instance.dictionaryStartScene_CanvasesStatus[ enumStartSceneCanvasesStatus.TUTORIAL_START_SCENE ] )
+			{
+				scrStartScene_CanvasesManager.instance.ActivateMainCanvas_HideAllOtherCanavases();
+			}
 			else if ( scrStartScene_CanvasesManager.instance.dictionaryStartScene_CanvasesStatus[ enumStartSceneCanvasesStatus.LOADING_CANVAS_IS_ACTIVE ] )
 			{
 			}

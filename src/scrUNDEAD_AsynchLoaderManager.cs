@@ -24,9 +24,9 @@ public class scrUNDEAD_AsynchLoaderManager : MonoBehaviour {
 	void Awake()
 	{
 		
-		if(_instance == null)
+		if(_instance == null || _instance == this)
 		{
-			_instance = GameObject.FindObjectOfType<scrUNDEAD_AsynchLoaderManager>();
+			_instance = this;
 			
 			DontDestroyOnLoad(this.gameObject);
 

@@ -23,7 +23,7 @@ public class scrUNDEAD_CharacteristicsPerStage : MonoBehaviour
             if (_instance == null)
             {
                 // FindObjectOfType returns whichever active instance Unity finds first. That is
-                // not necessarily the one that will survive Awake.
+                // the one that survives Awake.
                 _instance = GameObject.FindObjectOfType<scrUNDEAD_CharacteristicsPerStage>();
             }
 
@@ -80,11 +80,9 @@ public class scrUNDEAD_CharacteristicsPerStage : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        if (_instance == null)
+        if (_instance == null || _instance == this)
         {
-            // The instance found here may differ from this object if several copies exist in the
-            // scene.
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_CharacteristicsPerStage>();
+            _instance = this;
 
             //---------
 

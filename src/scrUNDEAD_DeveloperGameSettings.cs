@@ -159,9 +159,9 @@ public class scrUNDEAD_DeveloperGameSettings : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        if (_instance == null)
+        if (_instance == null || _instance == this)
         {
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_DeveloperGameSettings>();
+            _instance = this;
 
             //--------------------------
 

@@ -33,9 +33,9 @@ public class scrUNDEAD_DeviceSpecificSettings : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        if (_instance == null)
+        if (_instance == null || _instance == this)
         {
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_DeviceSpecificSettings>();
+            _instance = this;
 
             //-------------
 

@@ -85,9 +85,9 @@ public class scrUNDEAD_GlobalAudioManager : MonoBehaviour
     /// </summary>
     private void Awake()
     {
-        if (_instance == null)
+        if (_instance == null || _instance == this)
         {
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_GlobalAudioManager>();
+            _instance = this;
 
             //-------------
 

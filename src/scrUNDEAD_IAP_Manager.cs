@@ -36,12 +36,12 @@ public class scrUNDEAD_IAP_Manager : MonoBehaviour, IStoreListener
 
     private void Awake()
     {
-        // check if an instance does NOT exist
-        if (_instance == null)
+        // check if an instance does NOT exist, or is this one
+        if (_instance == null || _instance == this)
         {
 
             // set this instance to the one time static instance
-            _instance = FindObjectOfType<scrUNDEAD_IAP_Manager>();
+            _instance = this;
 
 
             // don't destroy the game object on scene change, it will contain game control instances and game play manager(s)

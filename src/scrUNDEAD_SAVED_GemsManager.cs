@@ -64,12 +64,12 @@ public class scrUNDEAD_SAVED_GemsManager : MonoBehaviour
 
     private void Awake()
     {
-        // check if an instance does NOT exist
-        if (_instance == null)
+        // check if an instance does NOT exist, or is this one
+        if (_instance == null || _instance == this)
         {
 
             // set this instance to the one time static instance
-            _instance = FindObjectOfType<scrUNDEAD_SAVED_GemsManager>();
+            _instance = this;
 
 
             // load the saved gems data
@@ -103,7 +103,7 @@ public class scrUNDEAD_SAVED_GemsManager : MonoBehaviour
     public void Save_GemsData()
     {
         BinaryFormatter bf = new BinaryFormatter();
-        FileStream file = File.Create(Application.persistentDataPath + "/gemsData.dat");
+        using FileStream file = File.Create(Application.persistentDataPath + "/gemsData.dat");
 
         classGemsData gemsData = new classGemsData();
 
@@ -125,7 +125,7 @@ public class scrUNDEAD_SAVED_GemsManager : MonoBehaviour
         {
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new classGemsDataBinder();
-            FileStream file = File.Open(Application.persistentDataPath + "/gemsData.dat", FileMode.Open);
+            using FileStream file = File.Open(Application.persistentDataPath + "/gemsData.dat", FileMode.Open);
 
             classGemsData gemsData = (classGemsData)bf.Deserialize(file);
             file.Close();

@@ -21,8 +21,8 @@ public class scrUNDEAD_SAVED_GloablAdsManager : MonoBehaviour
 	void Awake()
 	{	
 		// avoids destroying an instance that already exists in game
-		if (_instance == null) {
-			_instance = FindObjectOfType<scrUNDEAD_SAVED_GloablAdsManager> ();
+		if (_instance == null || _instance == this) {
+			_instance = this;
 			Load_AdsData ();
 			DontDestroyOnLoad(this.gameObject);
 		}
@@ -60,7 +60,7 @@ public class scrUNDEAD_SAVED_GloablAdsManager : MonoBehaviour
 		// PERMANENT SAVING
 		// Save Data through binary formatter
 		BinaryFormatter formatter = new BinaryFormatter();
-		FileStream file  = File.Create(Application.persistentDataPath + "/adsData.dat");
+		using FileStream file  = File.Create(Application.persistentDataPath + "/adsData.dat");
 		
 		classAdsData data = new classAdsData();
 		
@@ -81,7 +81,8 @@ public class scrUNDEAD_SAVED_GloablAdsManager : MonoBehaviour
 		{
 			// Load Data through binary formatter
 			BinaryFormatter formatter = new BinaryFormatter();
-			FileStream file  = File.Open(Application.persistentDataPath + "/adsData.dat", FileMode.Open);
+			formatter.Binder = new classAdsDataBinder();
+			using FileStream file  = File.Open(Application.persistentDataPath + "/adsData.dat", FileMode.Open);
 			classAdsData data = (classAdsData)formatter.Deserialize(file);
 			
 			file.Close();

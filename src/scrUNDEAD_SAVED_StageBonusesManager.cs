@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 
@@ -49,6 +50,22 @@ class classSavedStageBonusesData
 
 
 
+// only lets the stage bonuses data types be read back from the save file
+sealed class classSavedStageBonusesDataBinder : SerializationBinder
+{
+	public override Type BindToType(string assemblyName, string typeName)
+	{
+		foreach (Type allowedType in new Type[] { typeof(classSavedStageBonusesData), typeof(List<classBonusesPerStage>), typeof(classBonusesPerStage), typeof(classBonusesPerStage[]) })
+		{
+			if (typeName == allowedType.FullName)
+				return allowedType;
+		}
+		throw new SerializationException("Unexpected type in stage bonuses data: " + typeName);
+	}
+}
+
+
+
 public class scrUNDEAD_SAVED_StageBonusesManager : MonoBehaviour 
 {	
 	// instance of this script
@@ -73,8 +90,8 @@ public class scrUNDEAD_SAVED_StageBonusesManager : MonoBehaviour
 	void Awake()
 	{	
 		// avoids destroying an instance that already exists in game
-		if (_instance == null) {
-			_instance = FindObjectOfType<scrUNDEAD_SAVED_StageBonusesManager> ();
+		if (_instance == null || _instance == this) {
+			_instance = this;
 			Load_BonusesPerStageData ();
 			DontDestroyOnLoad(this.gameObject);
 		}
@@ -198,7 +215,7 @@ public class scrUNDEAD_SAVED_StageBonusesManager : MonoBehaviour
 		// PERMANENT SAVING
 		// Save Data through binary formatter
 		BinaryFormatter formatter = new BinaryFormatter();
-		FileStream file  = File.Create(Application.persistentDataPath + "/stageBonuses.dat");
+		using FileStream file  = File.Create(Application.persistentDataPath + "/stageBonuses.dat");
 		
 		classSavedStageBonusesData data = new classSavedStageBonusesData();
 		
@@ -217,13 +234,18 @@ public class scrUNDEAD_SAVED_StageBonusesManager : MonoBehaviour
 		{
 			// Load Data through binary formatter
 			BinaryFormatter formatter = new BinaryFormatter();
-			FileStream file  = File.Open(Application.persistentDataPath + "/stageBonuses.dat", FileMode.Open);
+			formatter.Binder = new classSavedStageBonusesDataBinder();
+			using FileStream file  = File.Open(Application.persistentDataPath + "/stageBonuses.dat", FileMode.Open);
 			classSavedStageBonusesData data = (classSavedStageBonusesData)formatter.Deserialize(file);
 			
 			file.Close();
 			//  END Load Data through binary formatter
 			
 			listBonusesPerStageClasses = data.savedListOfStageBonuses;
+			for (int _i = listBonusesPerStageClasses.Count; _i < scrUNDEAD_DeveloperGameSettings.instance.Get_TotalAmmountOfStages(); _i++) 
+			{
+				listBonusesPerStageClasses.Add(new classBonusesPerStage());
+			}
 		}
 		else
 		{

@@ -68,8 +68,8 @@ public class scrUNDEAD_SAVED_StageProgressionManager : MonoBehaviour {
 
 
     private void Awake () {
-        if ( _instance == null ) {
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_SAVED_StageProgressionManager>();
+        if ( _instance == null || _instance == this ) {
+            _instance = this;
 
             // The first run with no PlayerPrefs key seeds the count from the save file if one
             // exists, otherwise from zero.
@@ -110,7 +110,7 @@ public class scrUNDEAD_SAVED_StageProgressionManager : MonoBehaviour {
         BinaryFormatter bf = new BinaryFormatter();
 
         // File.Create overwrites the whole file on every save.
-        FileStream file = File.Create( Application.persistentDataPath + "/stageProgress.dat" );
+        using FileStream file = File.Create( Application.persistentDataPath + "/stageProgress.dat" );
 
         classStageProgressData data = new classStageProgressData();
 
@@ -135,18 +135,18 @@ public class scrUNDEAD_SAVED_StageProgressionManager : MonoBehaviour {
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new StageProgressBinder();
 
-            FileStream file = File.Open( Application.persistentDataPath + "/stageProgress.dat" , FileMode.Open );
+            using FileStream file = File.Open( Application.persistentDataPath + "/stageProgress.dat" , FileMode.Open );
 
             classStageProgressData data = ( classStageProgressData ) bf.Deserialize( file );
 
             file.Close();
 
 
-            // The loaded array is resized to the current stage total; Array.Copy throws if the
-            // saved array is shorter than that total, and any extra saved entries are dropped.
+            // The loaded array is resized to the current stage total; a shorter saved array leaves
+            // the new stages not completed, and any extra saved entries are dropped.
             arrayStageCompletedStatuses = new bool[ scrUNDEAD_DeveloperGameSettings.instance.Get_TotalAmmountOfStages() ];
 
-            Array.Copy( data.savedArrayStageCompletedStauses , arrayStageCompletedStatuses , scrUNDEAD_DeveloperGameSettings.instance.Get_TotalAmmountOfStages() );
+            Array.Copy( data.savedArrayStageCompletedStauses , arrayStageCompletedStatuses , Math.Min( data.savedArrayStageCompletedStauses.Length , arrayStageCompletedStatuses.Length ) );
    
 
 

@@ -62,8 +62,8 @@ public class scrUNDEAD_SAVED_UtilityStatistics : MonoBehaviour {
 
 
     private void Awake () {
-        if ( _instance == null ) {
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_SAVED_UtilityStatistics>();
+        if ( _instance == null || _instance == this ) {
+            _instance = this;
             
             // Each load counts as one play, so this must run only once per launch, which the
             // singleton check ensures.
@@ -82,7 +82,7 @@ public class scrUNDEAD_SAVED_UtilityStatistics : MonoBehaviour {
 
         BinaryFormatter bf = new BinaryFormatter();
 
-        FileStream file = File.Create( Application.persistentDataPath + "/utilityData.dat" );
+        using FileStream file = File.Create( Application.persistentDataPath + "/utilityData.dat" );
 
         classUtilityData data = new classUtilityData();
 
@@ -110,7 +110,7 @@ public class scrUNDEAD_SAVED_UtilityStatistics : MonoBehaviour {
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new UtilityDataBinder();
 
-            FileStream file = File.Open( Application.persistentDataPath + "/utilityData.dat" , FileMode.Open );
+            using FileStream file = File.Open( Application.persistentDataPath + "/utilityData.dat" , FileMode.Open );
 
             classUtilityData data = ( classUtilityData ) bf.Deserialize( file );
 

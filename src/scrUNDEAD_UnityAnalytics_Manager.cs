@@ -30,8 +30,8 @@ public class scrUNDEAD_UnityAnalytics_Manager : MonoBehaviour {
 
 
     private void Awake () {
-        if ( _instance == null ) {
-            _instance = GameObject.FindObjectOfType<scrUNDEAD_UnityAnalytics_Manager>();
+        if ( _instance == null || _instance == this ) {
+            _instance = this;
 
             DontDestroyOnLoad( this.gameObject );
 

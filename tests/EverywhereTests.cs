@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Reflection;
 using StandIn;
 using Xunit;
 
@@ -40,6 +42,29 @@ public class EverywhereTests : FreshWorld
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanLikedOnFacebook());
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanWatchedAtLeastOneRewardedAd());
         Assert.True(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
+    }
+
+    static FieldInfo Field(object owner, string name) { return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic); }
+
+    [Fact]
+    public void SavesFromAVersionWithFewerStagesStillLoad()
+    {
+        Launch();
+        // The files as a version with three stages, all completed, left them, and no PlayerPrefs
+        scrUNDEAD_SAVED_StageProgressionManager progression = scrUNDEAD_SAVED_StageProgressionManager.instance;
+        Field(progression, "arrayStageCompletedStatuses").SetValue(progression, new[] { true, true, true });
+        progression.Save_StageProgressionData();
+        IList bonuses = (IList)Field(scrUNDEAD_SAVED_StageBonusesManager.instance, "listBonusesPerStageClasses").GetValue(scrUNDEAD_SAVED_StageBonusesManager.instance);
+        while (bonuses.Count > 3) bonuses.RemoveAt(3);
+        scrUNDEAD_SAVED_StageBonusesManager.instance.Save_BonusesPerStageData();
+        File.Delete(Path.Combine(saveFolder, "playerprefs.txt"));
+
+        Launch();
+        Assert.Equal(3, scrUNDEAD_SAVED_StageProgressionManager.instance.Get_AmountOfStagesCompleted_FromPLayerPrefs());
+        PlayStage(4);
+        CompleteStage();
+        Assert.Equal(4, scrUNDEAD_SAVED_StageProgressionManager.instance.Get_AmountOfStagesCompleted_FromPLayerPrefs());
+        Assert.DoesNotContain(Engine.log, line => line.Contains("Exception"));
     }
 
     [Fact]

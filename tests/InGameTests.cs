@@ -151,6 +151,8 @@ public class InGameTests : FreshWorld
         PlayStage(1);
         Tap("CloseTutorialCanvas");
         CompleteStage();
+        Assert.True(scrInGame_CanvasesManager.instance.isStageCompletedCanvasActive);
+        Assert.False(scrInGame_CanvasesManager.instance.isLoadingSceneCanvasActive);
         Assert.Equal(1, scrUNDEAD_SAVED_StageProgressionManager.instance.Get_AmountOfStagesCompleted_FromPLayerPrefs());
         Assert.Equal("ΤΕΛΟΣ ΕΠΙΠΕΔΟΥ 1", Text("StageHasBeenCompleted"));
         Assert.Equal("Οι τρεις λέξεις ήταν\nΗΛΙΟΣ, ΘΑΛΑΣΣΑ, ΑΜΜΟΣ", Text("ThreeWordsFound"));

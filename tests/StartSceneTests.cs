@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using Example;
 using StandIn;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -25,6 +27,36 @@ public class StartSceneTests : FreshWorld
         Assert.True(Shown("AudioOnImage"));
         Assert.DoesNotContain(Engine.VisibleTexts(), t => t.name == "GiftTimeRemaining");
         Assert.Contains("animTrigger_GiftIsReady", Engine.Find("HumanWantsToCollectGiftGems").GetComponent<Animator>().triggers);
+    }
+
+    /// <summary>A script whose Awake reads every persistent manager before their own Awake runs.</summary>
+    class EarlyReader : MonoBehaviour
+    {
+        void Awake()
+        {
+            object[] managers =
+            {
+                scrUNDEAD_DeveloperGameSettings.instance, scrUNDEAD_DeviceSpecificSettings.instance, scrPREF_AudioSettings.instance,
+                scrPREF_CurrentStage.instance, scrUNDEAD_GlobalAudioManager.instance, scrUNDEAD_AsynchLoaderManager.instance,
+                scrUNDEAD_CharacteristicsPerStage.instance, scrUNDEAD_SAVED_GemsManager.instance, scrUNDEAD_SAVED_StageBonusesManager.instance,
+                scrUNDEAD_SAVED_StageProgressionManager.instance, scrUNDEAD_SAVED_UtilityStatistics.instance,
+                scrUNDEAD_UnityAnalytics_Manager.instance, scrUNDEAD_SAVED_GloablAdsManager.instance, scrUNDEAD_IAP_Manager.instance,
+            };
+            Assert.DoesNotContain(null, managers);
+        }
+    }
+
+    [Fact]
+    public void Job01_OpensWhenAScriptReadsTheManagersBeforeTheyWake()
+    {
+        Action buildStartScene = (Action)Delegate.CreateDelegate(typeof(Action), typeof(Scenes).GetMethod("BuildStartScene", BindingFlags.Static | BindingFlags.NonPublic));
+        Engine.RegisterScene("Start_scene", () => { new GameObject("EarlyReader").AddComponent<EarlyReader>(); buildStartScene(); });
+        Launch();
+        Assert.Equal("100", Text("GemsInBank"));
+        Assert.Matches("^(30:00|29:5[0-9])$", Text("GiftTimeRemaining"));
+        PlayStage(1);
+        Assert.Equal("1 - Σχετικές", Text("StageTitle"));
+        Assert.DoesNotContain(Engine.log, line => line.Contains("Exception"));
     }
 
     [Fact]
@@ -269,5 +301,10 @@ public class StartSceneTests : FreshWorld
         Wait(1f);
         Assert.Contains(Engine.VisibleTexts(), t => t.name == "GiftTimeRemaining");
         Assert.Matches("^00:0[01]$", Text("GiftTimeRemaining"));
+
+        // The clock put back an hour: the wait counts its hours in the minutes
+        scrUNDEAD_SAVED_GemsManager.instance.SetSave_DateTimeOfLastGemsGift(DateTime.Now.AddHours(1));
+        Wait(1f);
+        Assert.Matches("^(90:00|89:5[0-9])$", Text("GiftTimeRemaining"));
     }
 }
