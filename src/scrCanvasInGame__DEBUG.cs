@@ -12,16 +12,16 @@ public class scrCanvasInGame__DEBUG : MonoBehaviour
     // ---------------
     public void DoOnClick_UnitySimpleButton()
     {
-        if(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_IsUnityAdSimple_Ready() == true)
+        if(scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_IsUnityAdSimple_Ready() == true)
         {
-            scrUNDEAD_SAVED_GloablAdsManager.instance.ShowSimpleUnityAd();
+            scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowSimpleUnityAd();
         }
     }
     public void DoOnClick_UnityRewardedButton()
     {
-        if (scrUNDEAD_SAVED_GloablAdsManager.instance.Get_IsUnityAdRewarded_Ready() == true)
+        if (scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_IsUnityAdRewarded_Ready() == true)
         {
-            scrUNDEAD_SAVED_GloablAdsManager.instance.ShowRewardedUnityAd();
+            scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowRewardedUnityAd();
         }
     }
 }

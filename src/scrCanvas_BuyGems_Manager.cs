@@ -146,8 +146,8 @@ public class scrCanvas_BuyGems_Manager : MonoBehaviour
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();
 
 		// Check if any network is available for playing a rewarded ad
-		if( scrUNDEAD_SAVED_GloablAdsManager.instance.Get_IsThereAvailableNetworkForRewardedAd() )
-				scrUNDEAD_SAVED_GloablAdsManager.instance.WatchRewardedVideoAdFromAvailableNetwork();
+		if( scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_IsThereAvailableNetworkForRewardedAd() )
+				scrUNDEAD_SAVED_GlobalAdsManager.instance.WatchRewardedVideoAdFromAvailableNetwork();
 		else 	noRewardedAdsAvailablePanel_GO.SetActive(true);
 	}
 

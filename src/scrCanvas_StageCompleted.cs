@@ -98,7 +98,7 @@ public class scrCanvas_StageCompleted : MonoBehaviour {
     IEnumerator corouDoWhen_AmmountOfEarnedGemsVFXPanelGOTweenIsCompleted()
     {
         int indexOfCurrentStage = scrPREF_CurrentStage.instance.Get_IndexOfCurrentStage();
-        if (scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds() == false)
+        if (scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_HasHumanDisabledAds() == false)
         {
             if (indexOfCurrentStage >= scrUNDEAD_DeveloperGameSettings.instance.Get_IndexOfStageAfterWhichInterstitialsStartToShow())
             {
@@ -107,19 +107,19 @@ public class scrCanvas_StageCompleted : MonoBehaviour {
                 // throw.
                 if (indexOfCurrentStage % (2*scrUNDEAD_DeveloperGameSettings.instance.Get_AmmountOfStagesBetweenAdInterstitials()) == 0)
                 {
-                    scrUNDEAD_SAVED_GloablAdsManager.instance.ShowStartApp_OfferWall();
+                    scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowStartApp_OfferWall();
                 }
                 else if (indexOfCurrentStage % scrUNDEAD_DeveloperGameSettings.instance.Get_AmmountOfStagesBetweenAdInterstitials() == 0)
                 {
                     // If no interstitial is cached, the offer wall is shown instead, so an ad
                     // stage still shows an ad.
-                    if (scrUNDEAD_SAVED_GloablAdsManager.instance.Get_IsChartboostInterstitialCached())
+                    if (scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_IsChartboostInterstitialCached())
                     {
-                        scrUNDEAD_SAVED_GloablAdsManager.instance.ShowChartboost_Interstitial();
+                        scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowChartboost_Interstitial();
                     }
                     else
                     {
-                        scrUNDEAD_SAVED_GloablAdsManager.instance.ShowStartApp_OfferWall();
+                        scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowStartApp_OfferWall();
                     }
                 }
             }

@@ -92,14 +92,14 @@ public class scrCanvas_StartMain_HandleButtonClicks : MonoBehaviour
 
 	public void DoOnClick_DebugButton ()
 	{
-		scrUNDEAD_SAVED_GloablAdsManager.instance.ShowStartApp_OfferWall();
+		scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowStartApp_OfferWall();
 	}
 
 	//-------------------------------------------------------------------------------------------------
 
 	public void DoOnClick_ChartboostInterstitial ()
 	{
-		scrUNDEAD_SAVED_GloablAdsManager.instance.ShowChartboost_Interstitial();
+		scrUNDEAD_SAVED_GlobalAdsManager.instance.ShowChartboost_Interstitial();
 	}
 
 	//-------------------------------------------------------------------------------------------------

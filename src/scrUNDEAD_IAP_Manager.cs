@@ -322,7 +322,7 @@ public class scrUNDEAD_IAP_Manager : MonoBehaviour, IStoreListener
 
 
             // disable ads
-            scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_HumanHasDisabledAds(true);
+            scrUNDEAD_SAVED_GlobalAdsManager.instance.SetSave_HumanHasDisabledAds(true);
 
 
             // show success pop up if the menu is open

@@ -42,7 +42,7 @@ public class scrUNDEAD_UnityAdsManager : MonoBehaviour {
 
     
             // Stamps the simple-ad time as soon as the rewarded ad starts, whatever its result.
-            scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_TimeOfLastSimpleUnityAdAsNow();
+            scrUNDEAD_SAVED_GlobalAdsManager.instance.SetSave_TimeOfLastSimpleUnityAdAsNow();
 
 
         } // if
@@ -81,7 +81,7 @@ public class scrUNDEAD_UnityAdsManager : MonoBehaviour {
             // added.
             scrUNDEAD_SAVED_GemsManager.instance.SetSave_AddGems( scrUNDEAD_DeveloperGameSettings.instance.Get_GemsToGiveFor_EveryRewardedVideoCompleted() );
 
-            scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_TimeOfLastRewardedUnityAdAsNow();
+            scrUNDEAD_SAVED_GlobalAdsManager.instance.SetSave_TimeOfLastRewardedUnityAdAsNow();
 
 
             // If The Buy Gems Panel Is Active, show The Have Been Bought Panel

@@ -23,7 +23,7 @@ public class EverywhereTests : FreshWorld
         scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanRatedGame(true);
         scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanLikedOnFacebook(true);
         scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanWatchedAtLeastOneRewardedAd(true);
-        scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_HumanHasDisabledAds(true);
+        scrUNDEAD_SAVED_GlobalAdsManager.instance.SetSave_HumanHasDisabledAds(true);
 
         Launch();
         Assert.Equal(110, Gems);
@@ -41,7 +41,7 @@ public class EverywhereTests : FreshWorld
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanRatedGame());
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanLikedOnFacebook());
         Assert.True(scrUNDEAD_SAVED_UtilityStatistics.instance.Get_HasHumanWatchedAtLeastOneRewardedAd());
-        Assert.True(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
+        Assert.True(scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_HasHumanDisabledAds());
     }
 
     static FieldInfo Field(object owner, string name) { return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic); }

@@ -319,7 +319,7 @@ public class InGameTests : FreshWorld
         Assert.Equal(offerWall, AdsAfterCompleting(32));
         // with the cached interstitial used up
         Assert.Equal(offerWall, AdsAfterCompleting(36, () => Chartboost.showInterstitial(CBLocation.Default)));
-        Assert.Empty(AdsAfterCompleting(40, () => scrUNDEAD_SAVED_GloablAdsManager.instance.SetSave_HumanHasDisabledAds(true)));
+        Assert.Empty(AdsAfterCompleting(40, () => scrUNDEAD_SAVED_GlobalAdsManager.instance.SetSave_HumanHasDisabledAds(true)));
     }
 
     bool RatePromptShows(int stage, int seed, bool rated)

@@ -40,7 +40,7 @@ public class StartSceneTests : FreshWorld
                 scrPREF_CurrentStage.instance, scrUNDEAD_GlobalAudioManager.instance, scrUNDEAD_AsynchLoaderManager.instance,
                 scrUNDEAD_CharacteristicsPerStage.instance, scrUNDEAD_SAVED_GemsManager.instance, scrUNDEAD_SAVED_StageBonusesManager.instance,
                 scrUNDEAD_SAVED_StageProgressionManager.instance, scrUNDEAD_SAVED_UtilityStatistics.instance,
-                scrUNDEAD_UnityAnalytics_Manager.instance, scrUNDEAD_SAVED_GloablAdsManager.instance, scrUNDEAD_IAP_Manager.instance,
+                scrUNDEAD_UnityAnalytics_Manager.instance, scrUNDEAD_SAVED_GlobalAdsManager.instance, scrUNDEAD_IAP_Manager.instance,
             };
             Assert.DoesNotContain(null, managers);
         }
@@ -193,16 +193,16 @@ public class StartSceneTests : FreshWorld
         Tap("PurchaseGems100Button");
         Tap("PurchaseGems100_NoAds_Button");
         Assert.Equal(140, Gems);
-        Assert.False(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
+        Assert.False(scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_HasHumanDisabledAds());
 
         UnityPurchasing.TestSetPaying(true);
         Tap("PurchaseGems100Button");
         Assert.Equal(290, Gems);
         Assert.Equal("+150", Text("GemsBought"));
-        Assert.False(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
+        Assert.False(scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_HasHumanDisabledAds());
         Tap("PurchaseGems100_NoAds_Button");
         Assert.Equal(440, Gems);
-        Assert.True(scrUNDEAD_SAVED_GloablAdsManager.instance.Get_HasHumanDisabledAds());
+        Assert.True(scrUNDEAD_SAVED_GlobalAdsManager.instance.Get_HasHumanDisabledAds());
 
         Tap("CloseBuyGemsCanvas");
         Assert.False(Shown("CanvasBuyGems"));

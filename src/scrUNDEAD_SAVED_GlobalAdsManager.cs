@@ -3,14 +3,14 @@ using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
-public class scrUNDEAD_SAVED_GloablAdsManager : MonoBehaviour 
+public class scrUNDEAD_SAVED_GlobalAdsManager : MonoBehaviour 
 {	
 	// instance of this script
-	private static scrUNDEAD_SAVED_GloablAdsManager _instance;
-	public static scrUNDEAD_SAVED_GloablAdsManager instance {
+	private static scrUNDEAD_SAVED_GlobalAdsManager _instance;
+	public static scrUNDEAD_SAVED_GlobalAdsManager instance {
 		get {
 			if (_instance == null) {
-				_instance = FindObjectOfType<scrUNDEAD_SAVED_GloablAdsManager> ();
+				_instance = FindObjectOfType<scrUNDEAD_SAVED_GlobalAdsManager> ();
 			}
 			return _instance;
 		}
