@@ -53,19 +53,19 @@ public class scrActiveWordManager : MonoBehaviour {
             case 1:
                 indexOfActiveWord = 1;
                 scrCanvasInGame_ThreeWordsActiveWordManager.instance.SetWord01AsActiveInCanvas();
-                scrCanvasInGame_ExposedLetters_Manager.instance.DoWhenNewWorldIsSetActive(1);
+                scrCanvasInGame_ExposedLetters_Manager.instance.DoWhenNewWordIsSetActive(1);
                 scrConstructedWord_LettersManager.instance.AddRevealedLettersToConstructedWord();
                 break;
             case 2:
                 indexOfActiveWord = 2;
                 scrCanvasInGame_ThreeWordsActiveWordManager.instance.SetWord02AsActiveInCanvas();
-                scrCanvasInGame_ExposedLetters_Manager.instance.DoWhenNewWorldIsSetActive(2);
+                scrCanvasInGame_ExposedLetters_Manager.instance.DoWhenNewWordIsSetActive(2);
                 scrConstructedWord_LettersManager.instance.AddRevealedLettersToConstructedWord();
                 break;
             case 3:
                 indexOfActiveWord = 3;
                 scrCanvasInGame_ThreeWordsActiveWordManager.instance.SetWord03AsActiveInCanvas();
-                scrCanvasInGame_ExposedLetters_Manager.instance.DoWhenNewWorldIsSetActive(3);
+                scrCanvasInGame_ExposedLetters_Manager.instance.DoWhenNewWordIsSetActive(3);
                 scrConstructedWord_LettersManager.instance.AddRevealedLettersToConstructedWord();
                 break;
         }

@@ -49,7 +49,7 @@ public class scrCanvasInGame_ExposedLetters_Manager : MonoBehaviour
     // -------------
     // - Functions -
     // -------------
-    public void DoWhenNewWorldIsSetActive(int _indexOfActiveWord)
+    public void DoWhenNewWordIsSetActive(int _indexOfActiveWord)
     {
         // Word indices are 1-based; any value other than 1, 2 or 3 leaves the previous bank in
         // place, or null on first call.

@@ -39,7 +39,7 @@ public class scrCanvasInGame_ThreeWordsPlaceLetter : MonoBehaviour
     /// The position is 1-based, so position 1 fills the first panel; 0 or a value past the panel
     /// count throws.
     /// </summary>
-    public void UppendLetterToActiveWord(int _indexOfActiveWord, int _indexWhereToPlaceLetterInWord, char _characterToAdd)
+    public void AppendLetterToActiveWord(int _indexOfActiveWord, int _indexWhereToPlaceLetterInWord, char _characterToAdd)
     {
         switch (_indexOfActiveWord)
         {

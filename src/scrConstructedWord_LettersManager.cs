@@ -115,7 +115,7 @@ public class scrConstructedWord_LettersManager : MonoBehaviour {
                 {
                     listCurrentConstructedWord.Add(new classConstructedWordLetter(characterOfLetterToAdd, _indexOfAddedCharacterInExposedLetterPanels, _indexOfLetterInWord));
                     // The position passed is 1-based, equal to the new length.
-                    scrCanvasInGame_ThreeWordsPlaceLetter.instance.UppendLetterToActiveWord(indexOfCurrentActiveWord, lengthOfConstructedWord + 1, characterOfLetterToAdd);
+                    scrCanvasInGame_ThreeWordsPlaceLetter.instance.AppendLetterToActiveWord(indexOfCurrentActiveWord, lengthOfConstructedWord + 1, characterOfLetterToAdd);
 
                     if (lengthOfConstructedWord == scrCharacteristicsOfCurrentStage.instance.characteristicsForCurrentStage.word01.Length - 1)
                     {
@@ -127,7 +127,7 @@ public class scrConstructedWord_LettersManager : MonoBehaviour {
                 if (lengthOfConstructedWord != scrCharacteristicsOfCurrentStage.instance.characteristicsForCurrentStage.word02.Length)
                 {
                     listCurrentConstructedWord.Add(new classConstructedWordLetter(characterOfLetterToAdd, _indexOfAddedCharacterInExposedLetterPanels, _indexOfLetterInWord));
-                    scrCanvasInGame_ThreeWordsPlaceLetter.instance.UppendLetterToActiveWord(indexOfCurrentActiveWord, lengthOfConstructedWord + 1, characterOfLetterToAdd);
+                    scrCanvasInGame_ThreeWordsPlaceLetter.instance.AppendLetterToActiveWord(indexOfCurrentActiveWord, lengthOfConstructedWord + 1, characterOfLetterToAdd);
 
                     if (lengthOfConstructedWord == scrCharacteristicsOfCurrentStage.instance.characteristicsForCurrentStage.word02.Length - 1)
                     {
@@ -139,7 +139,7 @@ public class scrConstructedWord_LettersManager : MonoBehaviour {
                 if (lengthOfConstructedWord != scrCharacteristicsOfCurrentStage.instance.characteristicsForCurrentStage.word03.Length)
                 {
                     listCurrentConstructedWord.Add(new classConstructedWordLetter(characterOfLetterToAdd, _indexOfAddedCharacterInExposedLetterPanels, _indexOfLetterInWord));
-                    scrCanvasInGame_ThreeWordsPlaceLetter.instance.UppendLetterToActiveWord(indexOfCurrentActiveWord, lengthOfConstructedWord + 1, characterOfLetterToAdd);
+                    scrCanvasInGame_ThreeWordsPlaceLetter.instance.AppendLetterToActiveWord(indexOfCurrentActiveWord, lengthOfConstructedWord + 1, characterOfLetterToAdd);
 
                     if (lengthOfConstructedWord == scrCharacteristicsOfCurrentStage.instance.characteristicsForCurrentStage.word03.Length - 1)
                     {
