@@ -51,7 +51,7 @@ public class scrCanvas_BuyGems_Manager : MonoBehaviour
 
 	//-------------------------------------------------------------------------------------------------
 
-	private bool showSpendGemsCanvasAftercClosingBuyGemsCanvas;
+	private bool showSpendGemsCanvasAfterClosingBuyGemsCanvas;
 
 	//-------------------------------------------------------------------------------------------------
 
@@ -107,16 +107,16 @@ public class scrCanvas_BuyGems_Manager : MonoBehaviour
 
 	//-------------------------------------------------------------------------------------------------
 
-	public void ShowCanvasSpendGemsAfterClosingBuyGemsCanvas (bool _aftercClosingBuyGemsCanvasShowSpendGemsCanvas)
+	public void ShowCanvasSpendGemsAfterClosingBuyGemsCanvas (bool _afterClosingBuyGemsCanvasShowSpendGemsCanvas)
 	{
-		showSpendGemsCanvasAftercClosingBuyGemsCanvas = _aftercClosingBuyGemsCanvasShowSpendGemsCanvas;
+		showSpendGemsCanvasAfterClosingBuyGemsCanvas = _afterClosingBuyGemsCanvasShowSpendGemsCanvas;
 	}
 
 	//-------------------------------------------------------------------------------------------------
 
-	public bool Get_ShowSpendGemsCanvasAftercClosingBuyGemsCanvas ()
+	public bool Get_ShowSpendGemsCanvasAfterClosingBuyGemsCanvas ()
 	{
-		return showSpendGemsCanvasAftercClosingBuyGemsCanvas;
+		return showSpendGemsCanvasAfterClosingBuyGemsCanvas;
 	}
 
 	//-------------------------------------------------------------------------------------------------
@@ -132,7 +132,7 @@ public class scrCanvas_BuyGems_Manager : MonoBehaviour
 
 		else if ( SceneManager.GetActiveScene().name.Equals( scrUNDEAD_DeveloperGameSettings.instance.Get_InGamesSceneStringName() ) )
 		{
-			if (showSpendGemsCanvasAftercClosingBuyGemsCanvas)
+			if (showSpendGemsCanvasAfterClosingBuyGemsCanvas)
 					scrInGame_CanvasesManager.instance.ActivateSpendGemsCanvas();
 			else 	scrInGame_CanvasesManager.instance.ActivateMainCanvas_HideAllOtherCanavases();
 		}

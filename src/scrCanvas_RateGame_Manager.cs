@@ -29,7 +29,7 @@ public class scrCanvas_RateGame_Manager : MonoBehaviour
 		scrUNDEAD_SAVED_UtilityStatistics.instance.SetSave_HasHumanRatedGame(true);
 
 		// Open URL for rating
-		Application.OpenURL( scrUNDEAD_DeveloperGameSettings.instance.Get_URLofTreisLekseisInGogglePlayStore() );
+		Application.OpenURL( scrUNDEAD_DeveloperGameSettings.instance.Get_URLofTreisLekseisInGooglePlayStore() );
 	}
 
 	//-------------------------------------------------------------------------------------------------

@@ -8,7 +8,7 @@ public class scrCanvas_StartMain_HangingAd : MonoBehaviour
 
 	private const int ammountOfStagesCompletedBeforeShowingHangingAd = 49;
 	private const float probabilityOfHangingAdAppearing = 0.7f;
-	private const float timeToForHangingAdToSwing = 2f;
+	private const float timeForHangingAdToSwing = 2f;
 
 	//-------------------------------------------------------------------------------------------------
 
@@ -54,7 +54,7 @@ public class scrCanvas_StartMain_HangingAd : MonoBehaviour
 
 		// Adding tween to rotate the panel
 		LeanTween.rotate( hangingAdPanel_GO, -initialRotationOfhangingAdPanel,
-						  timeToForHangingAdToSwing ).setLoopPingPong();
+						  timeForHangingAdToSwing ).setLoopPingPong();
 	}
 
 	//-------------------------------------------------------------------------------------------------

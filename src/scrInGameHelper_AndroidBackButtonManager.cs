@@ -22,7 +22,7 @@ public class scrInGameHelper_AndroidBackButtonManager : MonoBehaviour {
             {
                 // Closing Buy Gems returns to Spend Gems when it was opened from there, otherwise
                 // to the main canvas.
-                if (scrCanvas_BuyGems_Manager.instance.Get_ShowSpendGemsCanvasAftercClosingBuyGemsCanvas())
+                if (scrCanvas_BuyGems_Manager.instance.Get_ShowSpendGemsCanvasAfterClosingBuyGemsCanvas())
                     scrInGame_CanvasesManager.instance.ActivateSpendGemsCanvas();
                 else
                     scrInGame_CanvasesManager.instance.ActivateMainCanvas_HideAllOtherCanavases();

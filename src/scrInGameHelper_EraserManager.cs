@@ -31,13 +31,13 @@ public class scrInGameHelper_EraserManager : MonoBehaviour
     {
         int currentStage = scrPREF_CurrentStage.instance.Get_IndexOfCurrentStage();
         int actual_activeWordIndex = scrActiveWordManager.instance.Get_IndexOfActiveWord();
-        int isRevealedLettersInThatSpecificWord = scrUNDEAD_SAVED_StageBonusesManager.instance.Get_AmmountOfLettersRevealedInSpecificWord(currentStage, actual_activeWordIndex);
+        int ammountOfRevealedLettersInThatSpecificWord = scrUNDEAD_SAVED_StageBonusesManager.instance.Get_AmmountOfLettersRevealedInSpecificWord(currentStage, actual_activeWordIndex);
         int actualLengthOfConstructedWord = scrConstructedWord_LettersManager.instance.Get_LengthOfConstructedWord();
 
         scrUNDEAD_GlobalAudioManager.instance.PlaySFX_InGameEraser();
         scrCanvasInGame_ExposedLetters_Manager.instance.Set_IsExposedLettersPanelClickable(true);
         //An h actual lexh exei kapoioys xarakthres...
-        if (actualLengthOfConstructedWord > isRevealedLettersInThatSpecificWord)
+        if (actualLengthOfConstructedWord > ammountOfRevealedLettersInThatSpecificWord)
         {
             int indexOfLetterInExposedLetterPanels = scrConstructedWord_LettersManager.instance.Get_IndexInExposedLetterPanelsForLastLetterInConstructedWord();
             char characterOfLastLetter = scrConstructedWord_LettersManager.instance.Get_CharOfLastLetterInConstructedWord();

@@ -52,9 +52,9 @@ public class scrUNDEAD_DeveloperGameSettings : MonoBehaviour
     { return wholeGameCompletedScene_StringName; }
     private const string wholeGameCompletedScene_StringName = "WholeGameCompleted_scene";
 
-    public string Get_URLofTreisLekseisInGogglePlayStore()
-    { return urlOfTreisLekseisInGogglePlayStore; }
-    private const string urlOfTreisLekseisInGogglePlayStore = "https://play.google.com/store/apps/details?id=com.PriviNix.TreisLekseis";
+    public string Get_URLofTreisLekseisInGooglePlayStore()
+    { return urlOfTreisLekseisInGooglePlayStore; }
+    private const string urlOfTreisLekseisInGooglePlayStore = "https://play.google.com/store/apps/details?id=com.PriviNix.TreisLekseis";
 
     //----------------------------------------------------------------------
 
