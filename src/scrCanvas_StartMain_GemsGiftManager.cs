@@ -115,7 +115,7 @@ public class scrCanvas_StartMain_GemsGiftManager : MonoBehaviour
 			   timeRemaining_text.text = "00:00:00";
 			else
 			{
-				System.TimeSpan ts = System.TimeSpan.FromSeconds( (double)secondsUntilNextTakingOfGemsGift );
+				System.TimeSpan ts = System.TimeSpan.FromSeconds( secondsUntilNextTakingOfGemsGift );
 				timeRemaining_text.text = string.Format("{0:D2}:{1:D2}", (int)ts.TotalMinutes, ts.Seconds);
 			}
 

@@ -70,15 +70,15 @@ public class scrSpellsManager_BoughtRevealLetter : MonoBehaviour
             case 1:
                 // Stores the new total, not an increment. For example, if 2 letters were revealed
                 // before, this saves 3.
-                scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(_indexOfCurrentStage, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_01, false, _ammountOfLettersRevealedInGivenWord + 1);
+                scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(_indexOfCurrentStage, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_01, false, _ammountOfLettersRevealedInGivenWord_AfterThisSpell);
                 break;
 
             case 2:
-                scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(_indexOfCurrentStage, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_02, false, _ammountOfLettersRevealedInGivenWord + 1);
+                scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(_indexOfCurrentStage, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_02, false, _ammountOfLettersRevealedInGivenWord_AfterThisSpell);
                 break;
 
             case 3:
-                scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(_indexOfCurrentStage, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_03, false, _ammountOfLettersRevealedInGivenWord + 1);
+                scrUNDEAD_SAVED_StageBonusesManager.instance.SetSave_ValueInListOfBonusesPerStage(_indexOfCurrentStage, TypeOfStageBonus.AMMOUNT_OF_LETTERS_REVEALED_WORD_03, false, _ammountOfLettersRevealedInGivenWord_AfterThisSpell);
                 break;
 
             default:

@@ -175,12 +175,7 @@ public class scrUNDEAD_GlobalAudioManager : MonoBehaviour
     {
         if (scrPREF_AudioSettings.instance.Get_IsAudioOn())
         {
-            //Local variables for reference passing or whatever
-            bool referenceOfBoolIfItsARelativeStage = _isRelativeStage;
-
-            //------------
-                                  
-            if (referenceOfBoolIfItsARelativeStage == true)
+            if (_isRelativeStage == true)
             {
                 inGameStartingRelativeStage_audioSource.Play(); //This audio source plays sound only if the stage is a relative stage
             }

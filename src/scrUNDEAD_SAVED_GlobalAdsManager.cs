@@ -175,14 +175,12 @@ public class scrUNDEAD_SAVED_GlobalAdsManager : MonoBehaviour
 	
 	public int Get_SecondsSinceLast_UnityAdsSimple()
 	{
-		int _timeInSeconds = (int)(System.DateTime.Now.Subtract(timeOfLastSimpleUnityAd).TotalSeconds);
-		return _timeInSeconds;
+		return (int)(System.DateTime.Now.Subtract(timeOfLastSimpleUnityAd).TotalSeconds);
 	}
 	
 	public int Get_SecondsSinceLast_UnityAdsRewarded()
 	{
-		int _timeInSeconds = (int)(System.DateTime.Now.Subtract(timeOfLastRewardedUnityAd).TotalSeconds);
-		return _timeInSeconds;
+		return (int)(System.DateTime.Now.Subtract(timeOfLastRewardedUnityAd).TotalSeconds);
 	}
 	
 	public bool Get_IsThereAvailableNetworkForRewardedAd()
