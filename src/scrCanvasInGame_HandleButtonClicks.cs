@@ -36,7 +36,7 @@ public class scrCanvasInGame_HandleButtonClicks : MonoBehaviour
 
 
         // -> process asynch scene loading
-        scrUNDEAD_AsynchLoaderManager.instance.AsynchLoadScene("StageChoosing_scene");
+        scrUNDEAD_AsynchLoaderManager.instance.AsynchLoadScene(scrUNDEAD_DeveloperGameSettings.instance.Get_StageChoosingSceneStringName());
     }
 
 

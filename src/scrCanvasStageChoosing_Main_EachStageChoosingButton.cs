@@ -35,7 +35,7 @@ public class scrCanvasStageChoosing_Main_EachStageChoosingButton : MonoBehaviour
 			scrPREF_CurrentStage.instance.SetPREF_INDEX_CURRENT_STAGE(indexOfStageAssociatedWithButton);
 			
 			//Load level
-			scrUNDEAD_AsynchLoaderManager.instance.AsynchLoadScene("InGame_scene");
+			scrUNDEAD_AsynchLoaderManager.instance.AsynchLoadScene(scrUNDEAD_DeveloperGameSettings.instance.Get_InGamesSceneStringName());
 		}
 		
 	}

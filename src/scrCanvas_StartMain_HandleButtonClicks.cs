@@ -13,7 +13,7 @@ public class scrCanvas_StartMain_HandleButtonClicks : MonoBehaviour
 		scrStartScene_CanvasesManager.instance.Activate_LoadingCanvas();
 
 		// Start asynchronous load of scene
-		scrUNDEAD_AsynchLoaderManager.instance.AsynchLoadScene ( "StageChoosing_scene" );
+		scrUNDEAD_AsynchLoaderManager.instance.AsynchLoadScene ( scrUNDEAD_DeveloperGameSettings.instance.Get_StageChoosingSceneStringName() );
 	}
 
 	//-------------------------------------------------------------------------------------------------
