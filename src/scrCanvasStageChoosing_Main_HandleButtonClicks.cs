@@ -9,14 +9,14 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 
 
 	/// <summary>
-	/// Despite its comment, this opens the stage panel for level 1; no loading canvas is shown.
+	/// Opens the stage panel for level 1; no loading canvas is shown.
 	/// </summary>
 	public void DoOnClick_LevelButton01()
 	{
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing01();
 	}
 
@@ -26,7 +26,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing02();
 	}
 	
@@ -36,7 +36,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing03();
 	}
 	
@@ -46,7 +46,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing04();
 	}
 	
@@ -56,7 +56,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing05();
 	}
 	
@@ -66,7 +66,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing06();
 	}
 	
@@ -76,7 +76,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing07();
 	}
 	
@@ -86,7 +86,7 @@ public class scrCanvasStageChoosing_Main_HandleButtonClicks : MonoBehaviour {
 		//Play sound click
 		scrUNDEAD_GlobalAudioManager.instance.PlaySFX_EachUIButtonClick();		
 		
-		//Activate loading canvas
+		//Activate stage panel of this level
 		scrCanvasStageChoosing_Main_LevelAndStagePanelManager.instance.SetAsActivePanel_StageChoosing08();
 	}
 
