@@ -134,7 +134,7 @@ public class scrUNDEAD_SAVED_GlobalAdsManager : MonoBehaviour
 	
 	public void ShowStartApp_OfferWall()
 	{
-		scriptFromStartappAdsManager.Show_StartappAdd_OfferWall();
+		scriptFromStartappAdsManager.Show_StartappAd_OfferWall();
 	}
 	
 	public void ShowChartboost_Interstitial()

@@ -11,7 +11,7 @@ public class scrUNDEAD_StartappAdsManager : MonoBehaviour {
     }
 
 
-    public void Show_StartappAdd_OfferWall () {
+    public void Show_StartappAd_OfferWall () {
 
         // Loads and shows straight after; the ad shown is whatever the SDK has ready at that
         // moment.
@@ -19,7 +19,7 @@ public class scrUNDEAD_StartappAdsManager : MonoBehaviour {
 
         StartAppWrapper.showAd();
 
-    } // Show_StartappAdd
+    } // Show_StartappAd
 
 
 } // StartappAdsManager
